@@ -6,7 +6,7 @@ namespace BuildSimulator
 {
     class Program
     {
-        private static string m_BuildDrop = @"\\build-server.example\builds";
+        private static string m_BuildDrop = Environment.GetEnvironmentVariable("BUILD_DROP") ?? @"\\build-server.example\builds";
 
         static void Main(string[] args)
         {
